@@ -38,10 +38,11 @@ namespace DRAVEVIO.Robotics.Dcl
             return values;
         }
 
-        internal static string Get(string key)
+        /// <summary>The key's value in the file, or empty where the file has none.</summary>
+        internal static string Get(string file, string key)
         {
             string value;
-            return Read(FileName).TryGetValue(key, out value) ? value : string.Empty;
+            return Read(file).TryGetValue(key, out value) ? value : string.Empty;
         }
 
         internal static void Set(string key, string value)
@@ -73,7 +74,7 @@ namespace DRAVEVIO.Robotics.Dcl.Controller
     {
         public Grant CheckUASRights(string right)
         {
-            return Array.IndexOf(StandInSettings.Get("UASRights").Split(','), right) >= 0 ? new Grant() : null;
+            return Array.IndexOf(StandInSettings.Get(StandInSettings.FileName, "UASRights").Split(','), right) >= 0 ? new Grant() : null;
         }
 
         public void Dispose()
@@ -88,7 +89,7 @@ namespace DRAVEVIO.Robotics.Tps.Resources
     public class TpsResourceManager
     {
         private readonly string _folder;
-        private readonly Dictionary<string, string> _texts;
+        private readonly string _texts;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public TpsResourceManager() : this(Assembly.GetCallingAssembly())
@@ -98,13 +99,12 @@ namespace DRAVEVIO.Robotics.Tps.Resources
         public TpsResourceManager(Assembly assembly)
         {
             _folder = Path.GetDirectoryName(assembly.Location);
-            _texts = StandInSettings.Read(Path.ChangeExtension(assembly.Location, ".txt"));
+            _texts = Path.ChangeExtension(assembly.Location, ".txt");
         }
 
         public string GetString(string key)
         {
-            string text;
-            return _texts.TryGetValue(key, out text) ? text : string.Empty;
+            return StandInSettings.Get(_texts, key);
         }
 
         public Image GetImage(string name)
@@ -130,8 +130,7 @@ namespace DRAVEVIO.Robotics.Tps.Settings
 
         public string GetProperty(string element, string attribute)
         {
-            string value;
-            return StandInSettings.Read(_file).TryGetValue(element + "." + attribute, out value) ? value : string.Empty;
+            return StandInSettings.Get(_file, element + "." + attribute);
         }
     }
 }
@@ -143,12 +142,12 @@ namespace DRAVEVIO.Robotics.Tps.Globalization
     {
         public static string GetLanguage()
         {
-            return StandInSettings.Get("Language");
+            return StandInSettings.Get(StandInSettings.FileName, "Language");
         }
 
         public static string[] GetInstalledLanguages()
         {
-            return StandInSettings.Get("InstalledLanguages").Split(',');
+            return StandInSettings.Get(StandInSettings.FileName, "InstalledLanguages").Split(',');
         }
 
         /// <summary>The language's English name without the script or region CultureInfo may add ("Chinese (Simplified)").</summary>
