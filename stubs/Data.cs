@@ -47,7 +47,8 @@ namespace DRAVEVIO.Robotics.Dcl
 
         internal static void Set(string key, string value)
         {
-            string[] lines = File.ReadAllLines(FileName);
+            string file = FileName;
+            string[] lines = File.ReadAllLines(file);
             for (int i = 0; i < lines.Length; i++)
             {
                 if (lines[i].StartsWith(key + "="))
@@ -55,7 +56,7 @@ namespace DRAVEVIO.Robotics.Dcl
                     lines[i] = key + "=" + value;
                 }
             }
-            File.WriteAllLines(FileName, lines);
+            File.WriteAllLines(file, lines);
         }
     }
 }

@@ -42,10 +42,14 @@ namespace Tests
             return (ListView)panel.MainPanel.Controls[0];
         }
 
+        private static Form Box(string caption)
+        {
+            return Application.OpenForms.Cast<Form>().Single(form => form.Text == caption);
+        }
+
         private static void Press(string caption, string button)
         {
-            Form box = Application.OpenForms.Cast<Form>().Single(form => form.Text == caption);
-            box.Controls.OfType<Button>().Single(b => b.Text == button).PerformClick();
+            Box(caption).Controls.OfType<Button>().Single(b => b.Text == button).PerformClick();
         }
 
         private static void PickSecondRowAndPressAction(GTPUMasterDialog_Input1 panel)
@@ -143,7 +147,7 @@ namespace Tests
         {
             GTPUMasterDialog_Input1 panel = Open();
             PickSecondRowAndPressAction(panel);
-            Assert.StartsWith("The application will be shut down", Application.OpenForms.Cast<Form>().Single(form => form.Text == "Restart").Controls.OfType<Label>().Single().Text);
+            Assert.StartsWith("The application will be shut down", Box("Restart").Controls.OfType<Label>().Single().Text);
             Press("Restart", "Yes");
             Assert.Equal("de", TpsCultureInfo.GetLanguage());
             Assert.Equal("German", panel.LabelItem.Text);
