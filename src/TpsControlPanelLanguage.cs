@@ -246,9 +246,9 @@ namespace DRAVEVIO.Robotics.Tps.Controls
                 // The table must exist before any lookup in this method.
                 _createLangTable();
                 
-                // The current language is looked up by its English name, so it needs an entry in
-                // _langStrings; an empty resource string falls back to the raw language key below.
-                LabelItem.Text = _tpsRM.GetString(_langStrings[TpsCultureInfo.GetEnglishName(currentThreadCulture)].ToString());
+                // The current language is looked up by its English name; with no entry in _langStrings
+                // or an empty resource string it falls back to the raw language key below.
+                LabelItem.Text = _tpsRM.GetString((_langStrings[TpsCultureInfo.GetEnglishName(currentThreadCulture)] ?? currentThreadCulture).ToString());
                 if (LabelItem.Text == string.Empty)
                 { 
                     // set current culture
@@ -264,7 +264,7 @@ namespace DRAVEVIO.Robotics.Tps.Controls
                 foreach (string str in _installedLanguages)
                 {
                     item = new DRAVEVIO.Robotics.Tps.Windows.Forms.ListViewItem();
-                    item.Text = _tpsRM.GetString(_langStrings[TpsCultureInfo.GetEnglishName(str)].ToString());
+                    item.Text = _tpsRM.GetString((_langStrings[TpsCultureInfo.GetEnglishName(str)] ?? str).ToString());
                     
                     if (item.Text == string.Empty)
                     {

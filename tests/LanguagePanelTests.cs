@@ -3,11 +3,9 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DRAVEVIO.Robotics.Tps.Globalization;
 using DRAVEVIO.Robotics.Tps.Windows.Forms;
-using DRAVEVIO.Robotics.WinCore.TPAppFwk.Base;
 using Example;
 using Xunit;
 using ListView = DRAVEVIO.Robotics.Tps.Windows.Forms.ListView;
@@ -23,9 +21,9 @@ namespace Tests
         private readonly string _settings = Path.GetTempFileName();
         private Form _window;
 
-        private GTPUMasterDialog_Input1 Open(string rights = "UAS_CFG_WRITE", string level = "NORMAL", string installed = "en,de,zh")
+        private GTPUMasterDialog_Input1 Open(string rights = "UAS_CFG_WRITE", string level = "NORMAL", string installed = "en,de,zh", string language = "en")
         {
-            File.WriteAllLines(_settings, new[] { "UASViewLevel.level=" + level, "UASRights=" + rights, "InstalledLanguages=" + installed, "Language=en" });
+            File.WriteAllLines(_settings, new[] { "UASViewLevel.level=" + level, "UASRights=" + rights, "InstalledLanguages=" + installed, "Language=" + language });
             Environment.SetEnvironmentVariable("PENDANT_SETTINGS", _settings);
             return Start();
         }
@@ -109,10 +107,11 @@ namespace Tests
         }
 
         [Fact]
-        public void A_language_missing_from_the_panels_table_fails_construction()
+        public void A_language_missing_from_the_panels_table_shows_its_key()
         {
-            TargetInvocationException failure = Assert.Throws<TargetInvocationException>(() => Open(installed: "en,el"));
-            Assert.IsType<GeneralException>(failure.InnerException);
+            GTPUMasterDialog_Input1 panel = Open(installed: "en,el", language: "el");
+            Assert.Equal("el", panel.LabelItem.Text);
+            Assert.Contains(Rows(panel).Items.Cast<System.Windows.Forms.ListViewItem>(), row => row.Text == "el" && (string)row.Tag == "el");
         }
 
         [Fact]
