@@ -89,9 +89,9 @@ namespace DRAVEVIO.Robotics.Tps.Controls
                     base.ActionItem.Enabled = true;
                 }
             }
-            catch (Exception generalException)
+            catch (Exception ex)
             {
-                ExceptionHelp.HandleException(this, "_listView_ItemActivate", generalException);
+                ExceptionHelp.HandleException(this, "_listView_ItemActivate", ex);
             }
         }
         protected override void ActionItem_Click(object sender, System.EventArgs e)
@@ -121,9 +121,9 @@ namespace DRAVEVIO.Robotics.Tps.Controls
                     }
                 }
             }
-            catch (Exception generalException)
+            catch (Exception ex)
             {
-                ExceptionHelp.HandleException(this, "ActionItem_Click", generalException);
+                ExceptionHelp.HandleException(this, "ActionItem_Click", ex);
             }
         }
 
