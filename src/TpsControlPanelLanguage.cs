@@ -241,18 +241,18 @@ namespace DRAVEVIO.Robotics.Tps.Controls
         {
             try
             {
-                string currentThreadCulture = TpsCultureInfo.GetLanguage();
+                string currentLanguage = TpsCultureInfo.GetLanguage();
 
                 // The table must exist before any lookup in this method.
                 _createLangTable();
                 
                 // The current language is looked up by its English name; with no entry in _langStrings
                 // or an empty resource string it falls back to the raw language key below.
-                LabelItem.Text = _tpsRM.GetString((_langStrings[TpsCultureInfo.GetEnglishName(currentThreadCulture)] ?? currentThreadCulture).ToString());
+                LabelItem.Text = _tpsRM.GetString((_langStrings[TpsCultureInfo.GetEnglishName(currentLanguage)] ?? currentLanguage).ToString());
                 if (LabelItem.Text == string.Empty)
                 { 
                     // set current culture
-                    LabelItem.Text = currentThreadCulture;
+                    LabelItem.Text = currentLanguage;
                 }
 
                 // Each installed language becomes one row; the row's Tag keeps the raw language
